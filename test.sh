@@ -3,7 +3,7 @@
 set -u
 t=$(mktemp -d)
 trap 'rm -rf "$t"' EXIT
-dotnet build src/MakeSounds -o "$t/bin" >/dev/null || exit 1
+dotnet build src/MakeSounds -o "$t/bin" -v q --nologo || exit 1
 cd "$t"
 p=0 f=0
 ok () { if [ $? = 0 ]; then p=$((p + 1)); else f=$((f + 1)); echo "failed: $1"; fi; }
