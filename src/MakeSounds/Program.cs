@@ -38,7 +38,7 @@ namespace make_sounds
 					byte[] buf = new byte[1024];
 					int sz;
 					
-					while ((sz = inputs[i].Read (buf, 0, 1024)) > 0)
+					while ((sz = inputs[i].Read (buf, 0, buf.Length)) > 0)
 						output.Write (buf, 0, sz);
 					
 					// eof
